@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class SoundManager : MonoBehaviour
+{
+    float bgmVolume;
+    float seVolume;
+}
