@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -51,5 +52,25 @@ public class ColliderTests
         particle = new Vector3(-2, 1, 6);
         Assert.True(collider.Collide(ref particle, 0f));
         AssertNear(new Vector3(1, 1, 6), particle);
+    }
+
+    static string DrawGizmos(DynamicBonePlaneCollider collider)
+    {
+        var output = new StringWriter();
+        Console.SetOut(output);
+        collider.gameObject.SendMessage("OnDrawGizmosSelected");
+        return output.ToString().Trim();
+    }
+
+    [Fact]
+    public void GizmoDrawsNormalInBoundColourAndNothingWhenDisabled()
+    {
+        var collider = Collider(Bound.Outside, Direction.X);
+        collider.m_Center = new Vector3(0, 1, 0);
+        Assert.Equal($"DrawLine {new Vector3(0, 1, 0)} {new Vector3(1, 1, 0)} {Color.yellow}", DrawGizmos(collider));
+        collider.m_Bound = Bound.Inside;
+        Assert.EndsWith(Color.magenta.ToString(), DrawGizmos(collider));
+        collider.enabled = false;
+        Assert.Empty(DrawGizmos(collider));
     }
 }
